@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class DoorOpenInstruction_5_red_1 : MonoBehaviour {
+    public Sprite[] sprites;
+    private int spriteCounter;
+    public DoorOpenInstruction_5_red_1 () {
+    }
+    private void Start () {
+        // First run only: the key is written at once, so every later Start hides this hint.
+        if (!PlayerPrefs.HasKey ("DoorOpenInstruction_5_red_1")) {
+            PlayerPrefs.SetInt ("DoorOpenInstruction_5_red_1", 1);
+
+            spriteCounter = 0;
+            InvokeRepeating ("ChangeSprite", 0.25f, 0.25f);
+        } else {
+            gameObject.SetActive (false);
+        }
+    }
+    /// <summary>
+    /// Blinks every 0.25 s: odd ticks show sprites[1], even ticks sprites[0]; needs two sprites.
+    /// </summary>
+    void ChangeSprite () {
+        spriteCounter++;
+        if (spriteCounter % 2 == 0) {
+            transform.GetComponent<UnityEngine.UI.Image> ().sprite = sprites[0];
+        } else {
+            transform.GetComponent<UnityEngine.UI.Image> ().sprite = sprites[1];
+        }
+    }
+}
