@@ -4,8 +4,6 @@ using UnityEngine.UI;
 public class AdManager : MonoBehaviour {
     public static AdManager instance;
 
-    public AdManager () {
-    }
     /// <summary>
     /// The first instance becomes the persistent singleton; later copies destroy themselves before
     /// reaching the SDK calls, so initialization runs once.

@@ -4,8 +4,6 @@ using UnityEngine.UI;
 public class CheezeMove : MonoBehaviour {
     Vector3 destination;
 
-    public CheezeMove () {
-    }
     /// <summary>
     /// Falls 500 units per second toward 10000 below start, then hides after 0.75 s, about 375
     /// units down.

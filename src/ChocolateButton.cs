@@ -6,8 +6,6 @@ public class ChocolateButton : MonoBehaviour {
     public int maxValue;
     public float speed;
 
-    public ChocolateButton () {
-    }
     private void Start () {
         destination = transform.GetComponent<RectTransform> ().localPosition;
     }

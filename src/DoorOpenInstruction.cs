@@ -3,8 +3,6 @@ using UnityEngine;
 public class DoorOpenInstruction : MonoBehaviour {
     public Sprite[] sprites;
     private int spriteCounter;
-    public DoorOpenInstruction () {
-    }
     private void Start () {
         // First run only: the key is written at once, so every later Start hides the hint.
         if (!PlayerPrefs.HasKey ("DoorOpenInstruction")) {

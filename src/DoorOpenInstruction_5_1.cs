@@ -3,8 +3,6 @@ using UnityEngine;
 public class DoorOpenInstruction_5_1 : MonoBehaviour {
     public Sprite[] sprites;
     private int spriteCounter;
-    public DoorOpenInstruction_5_1 () {
-    }
     private void Start () {
         // First run only: the key is written at once, so every later Start hides this hint.
         if (!PlayerPrefs.HasKey ("DoorOpenInstruction_5_1")) {

@@ -5,8 +5,6 @@ public class DragableUI_Chocolate : MonoBehaviour, IBeginDragHandler, IDragHandl
     public bool isDragging;
     float startX;
 
-    public DragableUI_Chocolate () {
-    }
     public void OnBeginDrag (PointerEventData eventData) {
         isDragging = true;
         startX = transform.GetComponent<RectTransform> ().localPosition.x;
